@@ -1,0 +1,59 @@
+using System;
+using UnityEngine;
+
+/// <summary>
+/// Same press toggle as the light button, but pressing it down starts the wolf chase.
+/// </summary>
+[Serializable]
+public class ACTPressWolfButton : MonoBehaviour
+{
+	public bool state;
+	
+	public GameObject wolf;
+	
+	public GameObject spotsound;
+	
+	public virtual void Start()
+	{
+	}
+	
+	public virtual void Update()
+	{
+		bool yes = true;
+		if (((BasicUseScript)GetComponent(typeof(BasicUseScript))).doactions == yes)
+		{
+			((BasicUseScript)GetComponent(typeof(BasicUseScript))).doactions = false;
+			state = !state;
+			((AudioSource)GameObject.Find("GlassSound").GetComponent(typeof(AudioSource))).Play();
+		}
+		float upHeight;
+		Vector3 upPosition;
+		float downHeight;
+		Vector3 downPosition;
+		// Releasing the button never sets chase back to false or stops spotsound.
+		if (!state)
+		{
+			upHeight = 0.513f;
+			upPosition = transform.localPosition;
+			float y;
+			upPosition.y = y = upHeight;
+			Vector3 localPosition;
+			transform.localPosition = localPosition = upPosition;
+		}
+		else
+		{
+			downHeight = 0.462f;
+			downPosition = transform.localPosition;
+			float y;
+			downPosition.y = y = downHeight;
+			Vector3 localPosition;
+			transform.localPosition = localPosition = downPosition;
+			((WolfAI)wolf.GetComponent(typeof(WolfAI))).chase = true;
+			spotsound.active = true;
+		}
+	}
+	
+	public virtual void Main()
+	{
+	}
+}

@@ -1,0 +1,55 @@
+using System;
+using UnityEngine;
+
+/// <summary>
+/// Plays the PERSIST-chosen clip, but only when an alarm is pending and playback is requested.
+/// </summary>
+[Serializable]
+public class AudioDeviceScript : MonoBehaviour
+{
+	public AudioClip[] clips;
+	
+	public bool playaudio;
+	
+	public bool doalarm;
+	
+	public GameObject alarm;
+	
+	public GameObject blinker;
+	
+	public virtual void Start()
+	{
+	}
+	
+	public virtual void Update()
+	{
+		bool yes = true;
+		if (doalarm == yes)
+		{
+			alarm.active = true;
+			blinker.active = true;
+		}
+		else
+		{
+			// Clearing playaudio when no alarm is set drops requests made before the alarm.
+			playaudio = false;
+		}
+		if (playaudio == yes && doalarm == yes)
+		{
+			// currentaudioclip must be a valid index into clips.
+			int currentaudioclip = ((PersistScript)GameObject.Find("PERSIST").GetComponent(typeof(PersistScript))).currentaudioclip;
+			((AudioSource)GetComponent(typeof(AudioSource))).clip = clips[currentaudioclip];
+			((AudioSource)GetComponent(typeof(AudioSource))).Play();
+			// Reset all flags and hide the alarm and blinker so the clip plays only once per
+			// alarm.
+			playaudio = false;
+			doalarm = false;
+			alarm.active = false;
+			blinker.active = false;
+		}
+	}
+	
+	public virtual void Main()
+	{
+	}
+}

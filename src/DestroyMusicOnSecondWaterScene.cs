@@ -1,0 +1,20 @@
+using UnityEngine;
+
+[System.Serializable]
+public class DestroyMusicOnSecondWaterScene : MonoBehaviour {
+
+	public virtual void Start () {
+
+		bool trued = true;
+		// Removes this music object when the persistent flag says the scene was already done.
+		if(GameObject.Find("PERSIST").GetComponent<PersistScript>().done == trued)
+			Destroy(transform.gameObject);
+
+
+	
+	}
+	
+	public virtual void Update () {
+	
+	}
+}
