@@ -39,14 +39,14 @@ public static class Program
 				break;
 			case "click":
 				Frames(1);
-				var script = Object.FindObjectsOfType<MonoBehaviour>().FirstOrDefault(b => b.GetType().GetMethod(argument, Type.EmptyTypes) != null);
-				if (script == null)
+				var (script, method) = Object.FindObjectsOfType<MonoBehaviour>().Select(b => (b, b.GetType().GetMethod(argument, Type.EmptyTypes))).FirstOrDefault(p => p.Item2 != null);
+				if (method == null)
 					Console.WriteLine("no script here has the method: " + argument);
 				else
 				{
 					try
 					{
-						script.GetType().GetMethod(argument, Type.EmptyTypes).Invoke(script, null);
+						method.Invoke(script, null);
 					}
 					catch (TargetInvocationException e)
 					{
