@@ -42,7 +42,7 @@ public class InteractScript : MonoBehaviour {
 		if(GameObject.Find("AudioHandler").GetComponent<AudioSource>().isPlaying == tru)
 			state = 2;
 		else if(state == 2)
-			state = 0;
+			state = obihave != null ? 1 : 0;
 		//menu
 		if(Input.GetButtonDown("Escape"))
 		{
@@ -87,6 +87,7 @@ public class InteractScript : MonoBehaviour {
 			}
 
 			//syringe usage
+			bool usedsyringe = false;
 			if(state == 1 && obihave.name == "Syringe")
 			{
 				basiccursor.active = false;
@@ -109,6 +110,7 @@ public class InteractScript : MonoBehaviour {
 					Destroy(obihave);
 					obihave = null;
 					state = 0;
+					usedsyringe = true;
 					itemtextobject.GetComponent<Text>().text = "";
 					GameObject.Find("SyringeUse").GetComponent<AudioSource>().Play();
 				}
@@ -192,7 +194,7 @@ public class InteractScript : MonoBehaviour {
 				// Empty-handed Interact only sets a flag on BasicUseScript, which does the action
 				// itself.
 				if(hit.transform.gameObject.GetComponent<BasicUseScript>() != null) 
-					if(state == 0 && Input.GetButtonDown("Interact"))
+					if(state == 0 && Input.GetButtonDown("Interact") && !usedsyringe)
 						hit.transform.gameObject.GetComponent<BasicUseScript>().doactions = true;
 			}
 
@@ -200,7 +202,7 @@ public class InteractScript : MonoBehaviour {
 			if(Physics.Raycast(transform.position,transform.forward, out hit, textdist, ignoreplayermask))
 			{
 				if(hit.transform.gameObject.GetComponent<DisplayStats>() != null)
-					if(state == 0 && Input.GetButtonDown("Interact"))
+					if(state == 0 && Input.GetButtonDown("Interact") && !usedsyringe)
 					{
 						textobject.GetComponent<Text>().text = hit.transform.gameObject.GetComponent<DisplayStats>().mytext;
 						int alph = 0;
@@ -254,7 +256,7 @@ public class InteractScript : MonoBehaviour {
 				{
 					state1 = true;
 				}
-				if(Input.GetButtonDown("Interact") && thrown == tru && state == 0 && state1 == tru)
+				if(Input.GetButtonDown("Interact") && thrown == tru && state == 0 && state1 == tru && !usedsyringe)
 				{
 					GameObject.Find("GetSound").GetComponent<AudioSource>().Play();
 					state = 1;

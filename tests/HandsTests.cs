@@ -159,6 +159,10 @@ public class HandsTests
 		Assert.True(box.active);
 		Run(20);
 		Assert.Equal(0, hands.state);
+		Use("Box");
+		Get<AudioSource>("AudioHandler").Play();
+		Run(20);
+		Assert.Equal((1, box), (hands.state, hands.obihave));
 	}
 
 	[Fact]
