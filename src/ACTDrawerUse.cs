@@ -15,16 +15,15 @@ public class ACTDrawerUse : MonoBehaviour
 	
 	public virtual void Start()
 	{
-		anim = ((Animator)draweranimatorobject.GetComponent(typeof(Animator)));
+		anim = draweranimatorobject.GetComponent<Animator>();
 	}
 	
 	public virtual void Update()
 	{
-		bool yes = true;
 		// doactions is cleared at once so one use toggles the drawer only once.
-		if (((BasicUseScript)GetComponent(typeof(BasicUseScript))).doactions == yes)
+		if (GetComponent<BasicUseScript>().doactions)
 		{
-			((BasicUseScript)GetComponent(typeof(BasicUseScript))).doactions = false;
+			GetComponent<BasicUseScript>().doactions = false;
 			bool opened = anim.GetBool("Opened");
 			anim.SetBool("Opened", !opened);
 			drawersound.GetComponent<AudioSource>().Play();

@@ -15,12 +15,11 @@ public class ACTFaucetUse : MonoBehaviour
 	
 	public virtual void Update()
 	{
-		bool yes = true;
-		if (((BasicUseScript)GetComponent(typeof(BasicUseScript))).doactions == yes)
+		if (GetComponent<BasicUseScript>().doactions)
 		{
-			((Animator)GetComponent(typeof(Animator))).SetTrigger("go");
+			GetComponent<Animator>().SetTrigger("go");
 			GetComponent<AudioSource>().Play();
-			((BasicUseScript)GetComponent(typeof(BasicUseScript))).doactions = false;
+			GetComponent<BasicUseScript>().doactions = false;
 			// Toggling drops keeps water visible exactly while the tap is open.
 			if (!drops.active)
 			{

@@ -17,15 +17,14 @@ public class ACTOpenFirstBasementDoor : MonoBehaviour
 	public virtual void Start()
 	{
 		textobject = GameObject.Find("Text");
-		anim = ((Animator)GetComponent(typeof(Animator)));
+		anim = GetComponent<Animator>();
 	}
 	
 	public virtual void Update()
 	{
-		bool yes = true;
-		if (((BasicUseScript)GetComponent(typeof(BasicUseScript))).doactions == yes)
+		if (GetComponent<BasicUseScript>().doactions)
 		{
-			((BasicUseScript)GetComponent(typeof(BasicUseScript))).doactions = false;
+			GetComponent<BasicUseScript>().doactions = false;
 			// While an object named DoorBoard exists in the scene, the door stays shut.
 			if (GameObject.Find("DoorBoard") == null)
 			{
@@ -35,16 +34,16 @@ public class ACTOpenFirstBasementDoor : MonoBehaviour
 			}
 			else
 			{
-				((Text)textobject.GetComponent(typeof(Text))).text = doortext;
+				textobject.GetComponent<Text>().text = doortext;
 				// Alpha starts at 0 and TextFade restarts at t=0, so the hint fades in and stays 5
 				// seconds.
 				int alpha = 0;
-				Color color = ((Text)textobject.GetComponent(typeof(Text))).color;
+				Color color = textobject.GetComponent<Text>().color;
 				color.a = alpha;
-				((Graphic)textobject.GetComponent(typeof(Text))).color = color;
-				((TextFade)textobject.GetComponent(typeof(TextFade))).t = 0;
-				((TextFade)textobject.GetComponent(typeof(TextFade))).vis = true;
-				((TextFade)textobject.GetComponent(typeof(TextFade))).displaytime = 5;
+				textobject.GetComponent<Text>().color = color;
+				textobject.GetComponent<TextFade>().t = 0;
+				textobject.GetComponent<TextFade>().vis = true;
+				textobject.GetComponent<TextFade>().displaytime = 5;
 			}
 		}
 	}

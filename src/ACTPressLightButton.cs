@@ -17,12 +17,11 @@ public class ACTPressLightButton : MonoBehaviour
 	
 	public virtual void Update()
 	{
-		bool yes = true;
-		if (((BasicUseScript)GetComponent(typeof(BasicUseScript))).doactions == yes)
+		if (GetComponent<BasicUseScript>().doactions)
 		{
-			((BasicUseScript)GetComponent(typeof(BasicUseScript))).doactions = false;
+			GetComponent<BasicUseScript>().doactions = false;
 			state = !state;
-			((AudioSource)GameObject.Find("GlassSound").GetComponent(typeof(AudioSource))).Play();
+			GameObject.Find("GlassSound").GetComponent<AudioSource>().Play();
 		}
 		float upHeight;
 		Vector3 upPosition;

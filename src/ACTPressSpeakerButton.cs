@@ -13,13 +13,12 @@ public class ACTPressSpeakerButton : MonoBehaviour
 	
 	public virtual void Update()
 	{
-		bool yes = true;
-		if (((BasicUseScript)GetComponent(typeof(BasicUseScript))).doactions == yes)
+		if (GetComponent<BasicUseScript>().doactions)
 		{
-			((Animator)GetComponent(typeof(Animator))).SetTrigger("pressed");
+			GetComponent<Animator>().SetTrigger("pressed");
 			GetComponent<AudioSource>().Play();
-			((BasicUseScript)GetComponent(typeof(BasicUseScript))).doactions = false;
-			((AudioDeviceScript)GameObject.Find("AudioHandler").GetComponent(typeof(AudioDeviceScript))).playaudio = true;
+			GetComponent<BasicUseScript>().doactions = false;
+			GameObject.Find("AudioHandler").GetComponent<AudioDeviceScript>().playaudio = true;
 		}
 	}
 	

@@ -19,12 +19,11 @@ public class ACTPressWolfButton : MonoBehaviour
 	
 	public virtual void Update()
 	{
-		bool yes = true;
-		if (((BasicUseScript)GetComponent(typeof(BasicUseScript))).doactions == yes)
+		if (GetComponent<BasicUseScript>().doactions)
 		{
-			((BasicUseScript)GetComponent(typeof(BasicUseScript))).doactions = false;
+			GetComponent<BasicUseScript>().doactions = false;
 			state = !state;
-			((AudioSource)GameObject.Find("GlassSound").GetComponent(typeof(AudioSource))).Play();
+			GameObject.Find("GlassSound").GetComponent<AudioSource>().Play();
 		}
 		float upHeight;
 		Vector3 upPosition;
@@ -48,7 +47,7 @@ public class ACTPressWolfButton : MonoBehaviour
 			downPosition.y = y = downHeight;
 			Vector3 localPosition;
 			transform.localPosition = localPosition = downPosition;
-			((WolfAI)wolf.GetComponent(typeof(WolfAI))).chase = true;
+			wolf.GetComponent<WolfAI>().chase = true;
 			spotsound.active = true;
 		}
 	}

@@ -13,12 +13,11 @@ public class ACTRadio : MonoBehaviour
 	
 	public virtual void Update()
 	{
-		bool yes = true;
-		if (((BasicUseScript)GetComponent(typeof(BasicUseScript))).doactions == yes)
+		if (GetComponent<BasicUseScript>().doactions)
 		{
-			((BasicUseScript)GetComponent(typeof(BasicUseScript))).doactions = false;
-			((Behaviour)((AudioSource)GetComponent(typeof(AudioSource)))).enabled = !((Behaviour)((AudioSource)GetComponent(typeof(AudioSource)))).enabled;
-			((AudioSource)GameObject.Find("SwitchFlickSound").GetComponent(typeof(AudioSource))).Play();
+			GetComponent<BasicUseScript>().doactions = false;
+			GetComponent<AudioSource>().enabled = !GetComponent<AudioSource>().enabled;
+			GameObject.Find("SwitchFlickSound").GetComponent<AudioSource>().Play();
 		}
 	}
 	

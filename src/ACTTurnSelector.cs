@@ -13,19 +13,18 @@ public class ACTTurnSelector : MonoBehaviour
 	
 	public virtual void Update()
 	{
-		bool yes = true;
-		if (((BasicUseScript)GetComponent(typeof(BasicUseScript))).doactions == yes)
+		if (GetComponent<BasicUseScript>().doactions)
 		{
-			((BasicUseScript)GetComponent(typeof(BasicUseScript))).doactions = false;
+			GetComponent<BasicUseScript>().doactions = false;
 			GameObject.Find("ValveSqueak").GetComponent<AudioSource>().Play();
-			int state = ((Animator)GetComponent(typeof(Animator))).GetInteger("state");
+			int state = GetComponent<Animator>().GetInteger("state");
 			state++;
 			// A state of 0 at start becomes 1; 3 wraps to 1, so 0 is never set again.
 			if (state > 3)
 			{
 				state = 1;
 			}
-			((Animator)GetComponent(typeof(Animator))).SetInteger("state", state);
+			GetComponent<Animator>().SetInteger("state", state);
 		}
 	}
 	

@@ -15,34 +15,33 @@ public class ACTTurnValve : MonoBehaviour
 	public virtual void Start()
 	{
 		// Reading PERSIST at start keeps an already turned valve on after reloading the scene.
-		on = ((PersistScript)GameObject.Find("PERSIST").GetComponent(typeof(PersistScript))).turnedvalveon;
+		on = GameObject.Find("PERSIST").GetComponent<PersistScript>().turnedvalveon;
 	}
 	
 	public virtual void Update()
 	{
-		bool yes = true;
-		if (((BasicUseScript)GetComponent(typeof(BasicUseScript))).doactions == yes)
+		if (GetComponent<BasicUseScript>().doactions)
 		{
-			((BasicUseScript)GetComponent(typeof(BasicUseScript))).doactions = false;
+			GetComponent<BasicUseScript>().doactions = false;
 			// Only the first use animates; later uses show a 4 second hint instead.
 			if (!on)
 			{
 				on = true;
-				((PersistScript)GameObject.Find("PERSIST").GetComponent(typeof(PersistScript))).turnedvalveon = true;
-				((Animator)GetComponent(typeof(Animator))).SetTrigger("turn");
+				GameObject.Find("PERSIST").GetComponent<PersistScript>().turnedvalveon = true;
+				GetComponent<Animator>().SetTrigger("turn");
 				GetComponent<AudioSource>().Play();
 			}
 			else if (on)
 			{
-				((Text)textobject.GetComponent(typeof(Text))).text = "You already turned the valve on.";
+				textobject.GetComponent<Text>().text = "You already turned the valve on.";
 				// Alpha 0 plus t=0 restarts the fade so the hint shows again on every repeat use.
 				int alpha = 0;
-				Color color = ((Text)textobject.GetComponent(typeof(Text))).color;
+				Color color = textobject.GetComponent<Text>().color;
 				color.a = alpha;
-				((Graphic)textobject.GetComponent(typeof(Text))).color = color;
-				((TextFade)textobject.GetComponent(typeof(TextFade))).t = 0;
-				((TextFade)textobject.GetComponent(typeof(TextFade))).vis = true;
-				((TextFade)textobject.GetComponent(typeof(TextFade))).displaytime = 4;
+				textobject.GetComponent<Text>().color = color;
+				textobject.GetComponent<TextFade>().t = 0;
+				textobject.GetComponent<TextFade>().vis = true;
+				textobject.GetComponent<TextFade>().displaytime = 4;
 			}
 		}
 	}

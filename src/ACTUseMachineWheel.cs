@@ -20,25 +20,24 @@ public class ACTUseMachineWheel : MonoBehaviour
 	
 	public virtual void Update()
 	{
-		bool yes = true;
 		// A flag already set in PERSIST turns the machine on without animating the wheel.
-		if (((PersistScript)GameObject.Find("PERSIST").GetComponent(typeof(PersistScript))).outsidemachineturnedon == yes)
+		if (GameObject.Find("PERSIST").GetComponent<PersistScript>().outsidemachineturnedon)
 		{
 			machineon = true;
 		}
-		if (((BasicUseScript)GetComponent(typeof(BasicUseScript))).doactions == yes)
+		if (GetComponent<BasicUseScript>().doactions)
 		{
-			((BasicUseScript)GetComponent(typeof(BasicUseScript))).doactions = false;
-			((PersistScript)GameObject.Find("PERSIST").GetComponent(typeof(PersistScript))).outsidemachineturnedon = true;
+			GetComponent<BasicUseScript>().doactions = false;
+			GameObject.Find("PERSIST").GetComponent<PersistScript>().outsidemachineturnedon = true;
 			// The turn animation plays only on the first use.
 			if (!machineon)
 			{
-				((Animator)GetComponent(typeof(Animator))).SetTrigger("turn");
+				GetComponent<Animator>().SetTrigger("turn");
 				machineon = true;
 			}
 		}
 		// Noises are switched on but never switched off here.
-		if (machineon == yes)
+		if (machineon)
 		{
 			machinenoises.active = true;
 			bubblenoises.active = true;

@@ -23,8 +23,7 @@ public class AudioDeviceScript : MonoBehaviour
 	
 	public virtual void Update()
 	{
-		bool yes = true;
-		if (doalarm == yes)
+		if (doalarm)
 		{
 			alarm.active = true;
 			blinker.active = true;
@@ -34,12 +33,12 @@ public class AudioDeviceScript : MonoBehaviour
 			// Clearing playaudio when no alarm is set drops requests made before the alarm.
 			playaudio = false;
 		}
-		if (playaudio == yes && doalarm == yes)
+		if (playaudio && doalarm)
 		{
 			// currentaudioclip must be a valid index into clips.
-			int currentaudioclip = ((PersistScript)GameObject.Find("PERSIST").GetComponent(typeof(PersistScript))).currentaudioclip;
-			((AudioSource)GetComponent(typeof(AudioSource))).clip = clips[currentaudioclip];
-			((AudioSource)GetComponent(typeof(AudioSource))).Play();
+			int currentaudioclip = GameObject.Find("PERSIST").GetComponent<PersistScript>().currentaudioclip;
+			GetComponent<AudioSource>().clip = clips[currentaudioclip];
+			GetComponent<AudioSource>().Play();
 			// Reset all flags and hide the alarm and blinker so the clip plays only once per
 			// alarm.
 			playaudio = false;

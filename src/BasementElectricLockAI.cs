@@ -21,15 +21,14 @@ public class BasementElectricLockAI : MonoBehaviour
 	
 	public virtual void Update()
 	{
-		bool yes = true;
 		GameObject persist = GameObject.Find("PERSIST");
 		bool selectorOn = false;
-		if (((PersistScript)GameObject.Find("PERSIST").GetComponent(typeof(PersistScript))).selector1state == 2 || ((PersistScript)GameObject.Find("PERSIST").GetComponent(typeof(PersistScript))).selector2state == 2)
+		if (GameObject.Find("PERSIST").GetComponent<PersistScript>().selector1state == 2 || GameObject.Find("PERSIST").GetComponent<PersistScript>().selector2state == 2)
 		{
 			selectorOn = true;
 		}
 		// Needs a selector at 2, stem and valve both turned, and the fuse dummy object present.
-		if (((selectorOn) ? 1 : 0) == 1 && ((PersistScript)persist.GetComponent(typeof(PersistScript))).turnedvalvestem == yes && ((PersistScript)persist.GetComponent(typeof(PersistScript))).turnedvalveon == yes && GameObject.Find("BasementMachineFuseDummy") != null)
+		if (selectorOn && persist.GetComponent<PersistScript>().turnedvalvestem && persist.GetComponent<PersistScript>().turnedvalveon && GameObject.Find("BasementMachineFuseDummy") != null)
 		{
 			G1.active = true;
 			G2.active = true;

@@ -13,21 +13,20 @@ public class BasementMachineSoundScript : MonoBehaviour
 	
 	public virtual void Update()
 	{
-		bool yes = true;
 		GameObject persist = GameObject.Find("PERSIST");
 		bool selectorOn = false;
-		if (((PersistScript)GameObject.Find("PERSIST").GetComponent(typeof(PersistScript))).selector1state == 2 || ((PersistScript)GameObject.Find("PERSIST").GetComponent(typeof(PersistScript))).selector2state == 2)
+		if (GameObject.Find("PERSIST").GetComponent<PersistScript>().selector1state == 2 || GameObject.Find("PERSIST").GetComponent<PersistScript>().selector2state == 2)
 		{
 			selectorOn = true;
 		}
 		// Keep this check in step with BasementElectricLockAI so the sound and lights agree.
-		if (((selectorOn) ? 1 : 0) == 1 && ((PersistScript)persist.GetComponent(typeof(PersistScript))).turnedvalvestem == yes && ((PersistScript)persist.GetComponent(typeof(PersistScript))).turnedvalveon == yes && GameObject.Find("BasementMachineFuseDummy") != null)
+		if (selectorOn && persist.GetComponent<PersistScript>().turnedvalvestem && persist.GetComponent<PersistScript>().turnedvalveon && GameObject.Find("BasementMachineFuseDummy") != null)
 		{
-			((AudioSource)GetComponent(typeof(AudioSource))).volume = 0.54f;
+			GetComponent<AudioSource>().volume = 0.54f;
 		}
 		else
 		{
-			((AudioSource)GetComponent(typeof(AudioSource))).volume = 0;
+			GetComponent<AudioSource>().volume = 0;
 		}
 	}
 	

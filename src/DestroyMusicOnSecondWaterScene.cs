@@ -5,9 +5,8 @@ public class DestroyMusicOnSecondWaterScene : MonoBehaviour {
 
 	public virtual void Start () {
 
-		bool trued = true;
 		// Removes this music object when the persistent flag says the scene was already done.
-		if(GameObject.Find("PERSIST").GetComponent<PersistScript>().done == trued)
+		if(GameObject.Find("PERSIST").GetComponent<PersistScript>().done)
 			Destroy(transform.gameObject);
 
 

@@ -17,13 +17,12 @@ public class GenericLightFlicker : MonoBehaviour {
 	/// object and plays the click.
 	/// </summary>
 	public virtual void LateUpdate () {
-	bool truee = true;
 	// Subtracting deltaTime makes toggles slightly rarer at low frame rates.
 	dummy = Random.value - Time.deltaTime;
 	dummy = dummy * flickerspeed;
 		if(Mathf.Round(dummy) == 1)
 		{
-			if (state == truee)
+			if (state)
 				state = false;
 			else
 				state = true;

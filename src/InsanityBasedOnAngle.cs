@@ -16,8 +16,7 @@ public class InsanityBasedOnAngle : MonoBehaviour {
 	/// The closer the wolf lies to straight ahead, the stronger the effects.
 	/// </summary>
 	public virtual void Update () {
-	bool trued = true;
-		if(wolf.active == trued)
+		if(wolf.active)
 		{
 			Vector3 relativepos = wolf.transform.position - transform.position;
 			float ang = Vector3.Angle(relativepos,transform.forward);

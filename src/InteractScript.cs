@@ -38,8 +38,7 @@ public class InteractScript : MonoBehaviour {
 	}
 	
 	public virtual void Update () {
-	bool tru = true;
-		if(GameObject.Find("AudioHandler").GetComponent<AudioSource>().isPlaying == tru)
+		if(GameObject.Find("AudioHandler").GetComponent<AudioSource>().isPlaying)
 			state = 2;
 		else if(state == 2)
 			state = obihave != null ? 1 : 0;
@@ -129,11 +128,11 @@ public class InteractScript : MonoBehaviour {
 			}
 
 			//flashlight gets turned on in the basement
-			if(state == 1 && obihave.name == "Flashlight" && GameObject.Find("PERSIST").GetComponent<PersistScript>().didbasementonce == tru && GameObject.Find("PERSIST").GetComponent<PersistScript>().currentaudioclip < 3)
+			if(state == 1 && obihave.name == "Flashlight" && GameObject.Find("PERSIST").GetComponent<PersistScript>().didbasementonce && GameObject.Find("PERSIST").GetComponent<PersistScript>().currentaudioclip < 3)
 			{
 				GameObject.Find("PERSIST").GetComponent<PersistScript>().currentaudioclip = 3;
 
-				GameObject.Find("AudioHandler").GetComponent<AudioDeviceScript>().doalarm = tru;
+				GameObject.Find("AudioHandler").GetComponent<AudioDeviceScript>().doalarm = true;
 			}
 
 			//this destroys the evil trees
@@ -212,7 +211,7 @@ public class InteractScript : MonoBehaviour {
 						textobject.GetComponent<TextFade>().t = 0;
 						textobject.GetComponent<TextFade>().vis = true;
 						textobject.GetComponent<TextFade>().displaytime = hit.transform.gameObject.GetComponent<DisplayStats>().texttime;
-						if(hit.transform.gameObject.GetComponent<DisplayStats>().playsound == tru)
+						if(hit.transform.gameObject.GetComponent<DisplayStats>().playsound)
 							hit.transform.gameObject.GetComponent<AudioSource>().Play();
 						// Layer 8 objects lose their DisplayStats after one read, which lets them
 						// be picked up afterward.
@@ -256,7 +255,7 @@ public class InteractScript : MonoBehaviour {
 				{
 					state1 = true;
 				}
-				if(Input.GetButtonDown("Interact") && thrown == tru && state == 0 && state1 == tru && !usedsyringe)
+				if(Input.GetButtonDown("Interact") && thrown && state == 0 && state1 && !usedsyringe)
 				{
 					GameObject.Find("GetSound").GetComponent<AudioSource>().Play();
 					state = 1;

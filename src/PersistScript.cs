@@ -131,7 +131,6 @@ public class PersistScript : MonoBehaviour
 	/// start in their default state.
 	/// </summary>
 	void OnLevelWasLoaded(int level) {
-			bool b = true;
 
 			levelimon = level;
 
@@ -147,11 +146,11 @@ public class PersistScript : MonoBehaviour
 
 
 
-			if(unlockedoutsidecabinet==b)
+			if(unlockedoutsidecabinet)
 			{
 			GameObject.Find("CabinetLock").GetComponent<USEUnlockCabinet>().unlocked=true;
 			}
-			if(keycut==b)
+			if(keycut)
 			{
 			Destroy(GameObject.Find("String"));
 			Destroy(GameObject.Find("DummyKey"));
@@ -165,7 +164,7 @@ public class PersistScript : MonoBehaviour
 
 			// Only on a repeat visit: the shed is opened and the player's x is moved to 257.09,
 			// keeping y and z.
-			if(didoutsideonce==b)
+			if(didoutsideonce)
 			{
 			Destroy(GameObject.Find("shedrope"));
 			Destroy(GameObject.Find("shedchain"));
@@ -186,7 +185,7 @@ public class PersistScript : MonoBehaviour
 			{
 			// A repeat visit only changes the flashlight description; the nakedtime narration is
 			// shown only on the first entry.
-			if(didbasementonce==b)
+			if(didbasementonce)
 			{
 			GameObject.Find("Flashlight").GetComponent<DisplayStats>().mytext = confusedtext;
 			}
@@ -208,12 +207,12 @@ public class PersistScript : MonoBehaviour
 			fusething=GameObject.Find("FuseOnLight");
 			flickerthing=GameObject.Find("FlickerLightObject");
 
-			if(basementlight1==b)
+			if(basementlight1)
 			GameObject.Find("LightSwitch1").GetComponent<BasicUseScript>().doactions = true;
-			if(basementlight2==b)
+			if(basementlight2)
 			GameObject.Find("LightSwitch2").GetComponent<BasicUseScript>().doactions = true;
 
-			if(basementfuse==b)
+			if(basementfuse)
 			{
 			fusething.SetActive(true);
 			// As with the key, idisabled must be set or Setdisabledonstart would deactivate the
@@ -225,17 +224,17 @@ public class PersistScript : MonoBehaviour
 			}
 
 
-			if(unblockedfirstbasementdoor == b)
+			if(unblockedfirstbasementdoor)
 			{
 			Destroy(GameObject.Find("DoorBoard"));
 			}
 
-			if(unlockedsmallcabinet==b)
+			if(unlockedsmallcabinet)
 			{
 			Destroy(GameObject.Find("SmallLock"));
 			}
 
-			if(openedsmallcabinetback==b)
+			if(openedsmallcabinetback)
 			{
 			Destroy(GameObject.Find("CabinetBack"));
 			}

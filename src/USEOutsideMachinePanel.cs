@@ -10,8 +10,7 @@ public class USEOutsideMachinePanel : MonoBehaviour
 	void Update () {
 		// Removes the panel on load if it was unscrewed before, so the state is restored without a
 		// separate loading step.
-		bool b = true;
-		if(GameObject.Find("PERSIST").GetComponent<PersistScript>().unscrewedoutsidepanel == b)
+		if(GameObject.Find("PERSIST").GetComponent<PersistScript>().unscrewedoutsidepanel)
 			{
 			Destroy(transform.gameObject);
 			}

@@ -9,7 +9,6 @@ public class WaterTimer : MonoBehaviour {
 	}
 	
 	public void  Update () {
-		var trueval = true;
 		t += Time.deltaTime;
 		// The timer resets to zero even when done, so it keeps cycling harmlessly after the game
 		// ends.
@@ -23,7 +22,7 @@ public class WaterTimer : MonoBehaviour {
 				Application.LoadLevel("Scene1");
 			}
 		}
-		if(GameObject.Find("PERSIST").GetComponent<PersistScript>().done == trueval) {
+		if(GameObject.Find("PERSIST").GetComponent<PersistScript>().done) {
 			//quit the game when the player escapes from the end scene:
 			if(Input.GetButtonDown("Escape")) Application.Quit();
 		}

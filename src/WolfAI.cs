@@ -31,7 +31,7 @@ public class WolfAI : MonoBehaviour{
 
 	public void Start()
 	{
-		agent = GetComponent(typeof(NavMeshAgent)) as NavMeshAgent;
+		agent = GetComponent<NavMeshAgent>();
 	}
 	public void Update () {
 		if(Vector3.Distance(transform.position, door.transform.position) < 3.4f){
