@@ -37,9 +37,8 @@ public class ACTOpenFirstBasementDoor : MonoBehaviour
 				textobject.GetComponent<Text>().text = doortext;
 				// Alpha starts at 0 and TextFade restarts at t=0, so the hint fades in and stays 5
 				// seconds.
-				int alpha = 0;
 				Color color = textobject.GetComponent<Text>().color;
-				color.a = alpha;
+				color.a = 0;
 				textobject.GetComponent<Text>().color = color;
 				textobject.GetComponent<TextFade>().t = 0;
 				textobject.GetComponent<TextFade>().vis = true;

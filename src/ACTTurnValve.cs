@@ -35,9 +35,8 @@ public class ACTTurnValve : MonoBehaviour
 			{
 				textobject.GetComponent<Text>().text = "You already turned the valve on.";
 				// Alpha 0 plus t=0 restarts the fade so the hint shows again on every repeat use.
-				int alpha = 0;
 				Color color = textobject.GetComponent<Text>().color;
-				color.a = alpha;
+				color.a = 0;
 				textobject.GetComponent<Text>().color = color;
 				textobject.GetComponent<TextFade>().t = 0;
 				textobject.GetComponent<TextFade>().vis = true;

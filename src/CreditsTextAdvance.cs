@@ -20,9 +20,8 @@ public class CreditsTextAdvance : MonoBehaviour {
 			// at 0.
 			if(i >= monologue.Length)
 			{
-				int alph = 0;
 				Color col = textobject.GetComponent<Text>().color;
-				col.a = alph;
+				col.a = 0;
 				textobject.GetComponent<Text>().color = col;
 				Application.LoadLevel("WaterScene");
 			}
@@ -31,10 +30,9 @@ public class CreditsTextAdvance : MonoBehaviour {
 				// Alpha is reset to zero on each new line, so a fade elsewhere can bring it back
 				// in.
 				textobject.GetComponent<Text>().text = monologue[i];
-				int alph5 = 0;
-				Color col5 = textobject.GetComponent<Text>().color;
-				col5.a = alph5;
-				textobject.GetComponent<Text>().color = col5;
+				Color col = textobject.GetComponent<Text>().color;
+				col.a = 0;
+				textobject.GetComponent<Text>().color = col;
 			}
 		}
 	}

@@ -99,10 +99,9 @@ public class InteractScript : MonoBehaviour {
 
 					textobject.GetComponent<Text>().text = "The needle breaks off in your arm.";
 					// Alpha reset and TextFade restart show a message fresh for its display time.
-					int alph1 = 0;
-					Color col1 = textobject.GetComponent<Text>().color;
-					col1.a = alph1;
-					textobject.GetComponent<Text>().color = col1;
+					Color col = textobject.GetComponent<Text>().color;
+					col.a = 0;
+					textobject.GetComponent<Text>().color = col;
 					textobject.GetComponent<TextFade>().t = 0;
 					textobject.GetComponent<TextFade>().vis = true;
 					textobject.GetComponent<TextFade>().displaytime =3;
@@ -163,9 +162,8 @@ public class InteractScript : MonoBehaviour {
 						if(val != -1)
 						{
 							textobject.GetComponent<Text>().text = hit.transform.gameObject.GetComponent<GenericUseItemScript>().text[val];
-							int alph = 0;
 							Color col = textobject.GetComponent<Text>().color;
-							col.a = alph;
+							col.a = 0;
 							textobject.GetComponent<Text>().color = col;
 							textobject.GetComponent<TextFade>().t = 0;
 							textobject.GetComponent<TextFade>().vis = true;
@@ -176,9 +174,8 @@ public class InteractScript : MonoBehaviour {
 					if(state == 1 && Input.GetButtonDown("Interact"))
 					{
 						textobject.GetComponent<Text>().text = "There's no use for that here.";
-						int alph = 0;
 						Color col = textobject.GetComponent<Text>().color;
-						col.a = alph;
+						col.a = 0;
 						textobject.GetComponent<Text>().color = col;
 						textobject.GetComponent<TextFade>().t = 0;
 						textobject.GetComponent<TextFade>().vis = true;
@@ -204,9 +201,8 @@ public class InteractScript : MonoBehaviour {
 					if(state == 0 && Input.GetButtonDown("Interact") && !usedsyringe)
 					{
 						textobject.GetComponent<Text>().text = hit.transform.gameObject.GetComponent<DisplayStats>().mytext;
-						int alph = 0;
 						Color col = textobject.GetComponent<Text>().color;
-						col.a = alph;
+						col.a = 0;
 						textobject.GetComponent<Text>().color = col;
 						textobject.GetComponent<TextFade>().t = 0;
 						textobject.GetComponent<TextFade>().vis = true;

@@ -23,19 +23,17 @@ public class MonologueTextAdvance : MonoBehaviour {
 			if(i >= monologue.Length)
 			{
 				//go to menu
-				int alph = 0;
 				Color col = textobject.GetComponent<Text>().color;
-				col.a = alph;
+				col.a = 0;
 				textobject.GetComponent<Text>().color = col;
 				Application.LoadLevel("Title");
 			}
 			else
 			{
 				textobject.GetComponent<Text>().text = monologue[i];
-				int alph5 = 0;
-				Color col5 = textobject.GetComponent<Text>().color;
-				col5.a = alph5;
-				textobject.GetComponent<Text>().color = col5;
+				Color col = textobject.GetComponent<Text>().color;
+				col.a = 0;
+				textobject.GetComponent<Text>().color = col;
 				// For example, i of 2 with 5 lines shows (3/5).
 				GameObject.Find("PageNum").GetComponent<Text>().text = "(" + (i + 1).ToString() + "/" + monologue.Length.ToString() + ")";
 			}

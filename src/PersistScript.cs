@@ -195,8 +195,8 @@ public class PersistScript : MonoBehaviour
 			nakedtimeobject.GetComponent<Text>().text = nakedtime;
 
 			// Alpha starts at 0 so TextFade fades the text in over its 6-second display time.
-			var col2 = nakedtimeobject.GetComponent<Text>().color; col2.a = 0;
-			nakedtimeobject.GetComponent<Text>().color = col2;
+			var col = nakedtimeobject.GetComponent<Text>().color; col.a = 0;
+			nakedtimeobject.GetComponent<Text>().color = col;
 
 			nakedtimeobject.GetComponent<TextFade>().t = 0;
 			nakedtimeobject.GetComponent<TextFade>().vis = true;
