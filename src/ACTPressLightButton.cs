@@ -33,20 +33,16 @@ public class ACTPressLightButton : MonoBehaviour
 			// Up is 0.513 and down is 0.462, a press depth of 0.051 local units.
 			upHeight = 0.513f;
 			upPosition = transform.localPosition;
-			float y;
-			upPosition.y = y = upHeight;
-			Vector3 localPosition;
-			transform.localPosition = localPosition = upPosition;
+			upPosition.y = upHeight;
+			transform.localPosition = upPosition;
 			lights.active = false;
 		}
 		else
 		{
 			downHeight = 0.462f;
 			downPosition = transform.localPosition;
-			float y;
-			downPosition.y = y = downHeight;
-			Vector3 localPosition;
-			transform.localPosition = localPosition = downPosition;
+			downPosition.y = downHeight;
+			transform.localPosition = downPosition;
 			lights.active = true;
 		}
 	}

@@ -34,19 +34,15 @@ public class ACTPressWolfButton : MonoBehaviour
 		{
 			upHeight = 0.513f;
 			upPosition = transform.localPosition;
-			float y;
-			upPosition.y = y = upHeight;
-			Vector3 localPosition;
-			transform.localPosition = localPosition = upPosition;
+			upPosition.y = upHeight;
+			transform.localPosition = upPosition;
 		}
 		else
 		{
 			downHeight = 0.462f;
 			downPosition = transform.localPosition;
-			float y;
-			downPosition.y = y = downHeight;
-			Vector3 localPosition;
-			transform.localPosition = localPosition = downPosition;
+			downPosition.y = downHeight;
+			transform.localPosition = downPosition;
 			wolf.GetComponent<WolfAI>().chase = true;
 			spotsound.active = true;
 		}

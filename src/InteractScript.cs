@@ -95,7 +95,7 @@ public class InteractScript : MonoBehaviour {
 					// Using the syringe sets strong distortion that DecreaseDrugs then winds down,
 					// and consumes the item.
 					GetComponent<VignetteAndChromaticAberration>().chromaticAberration = 100;
-					GetComponent<Twirl>().angle = (12);
+					GetComponent<Twirl>().angle = 12;
 
 					textobject.GetComponent<Text>().text = "The needle breaks off in your arm.";
 					// Alpha reset and TextFade restart show a message fresh for its display time.

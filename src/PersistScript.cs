@@ -58,7 +58,6 @@ public class PersistScript : MonoBehaviour
 	// Update is called once per frame
 	void Update ()
 	{
-		var player = GameObject.Find("FirstPersonCharacter");
 
 		// These clamps run every frame, so menu code can add or subtract freely without checking
 		// the bounds itself.

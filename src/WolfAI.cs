@@ -3,7 +3,6 @@ using UnityEngine;
 [System.Serializable]
 public class WolfAI : MonoBehaviour{
 
-	// Fields:
 	public NavMeshAgent agent;
 	public GameObject blackimage;
 	public GameObject blockhall;
@@ -80,18 +79,7 @@ public class WolfAI : MonoBehaviour{
 				switch1.SetActive(false);
 				switch2.SetActive(false);
 				flicker.SetActive(false);
-				float x = 258.89f;
-				Vector3 ab = flash.transform.position;
-				ab.x = x;
-				flash.transform.position = ab;
-				float y = -2.78f;
-				Vector3 ac = flash.transform.position;
-				ac.y = y;
-				flash.transform.position = ac;
-				float z = 297.33f;
-				Vector3 ad = flash.transform.position;
-				ad.z = z;
-				flash.transform.position = ad;
+				flash.transform.position = new Vector3(258.89f, -2.78f, 297.33f);
 				// Deactivating stops Update, so the catch sequence runs only once.
 				gameObject.SetActive(false);
 			}
