@@ -217,7 +217,7 @@ public class InteractScript : MonoBehaviour {
 			}
 			// Becomes false after a throw so the same press cannot also pick something up this
 			// frame.
-			bool thrown = true;
+			bool notthrown = true;
 
 			//yeeting
 			if(Input.GetButtonDown("PickUp") && state == 1)
@@ -228,30 +228,30 @@ public class InteractScript : MonoBehaviour {
 				obihave.transform.position = transform.position;
 				obihave.active = true;
 				obihave.GetComponent<Rigidbody>().AddForce(transform.forward * 150);	
-				Vector3 thisguy = transform.rotation.eulerAngles + new Vector3(90,0,0);
-				Quaternion thisguy2 = obihave.transform.rotation;
-				thisguy2.eulerAngles = thisguy;
-				obihave.transform.rotation = thisguy2;
+				Vector3 throwangles = transform.rotation.eulerAngles + new Vector3(90,0,0);
+				Quaternion throwrotation = obihave.transform.rotation;
+				throwrotation.eulerAngles = throwangles;
+				obihave.transform.rotation = throwrotation;
 				obihave = null;
 				state = 0;
 				itemtextobject.GetComponent<Text>().text = "";
-				thrown = false;
+				notthrown = false;
 
 			}
 
 			//pickup interact
-			bool state1;
+			bool pickable;
 			// Only layer 8 objects without DisplayStats can be picked up, and only empty-handed.
 			if(Physics.Raycast(transform.position,transform.forward, out hit, physdist, ignoreplayermask) && (hit.transform.gameObject.layer == 8))
 			{
 
-				state1 = false;
+				pickable = false;
 	
 				if(hit.transform.gameObject.GetComponent<DisplayStats>() == null)
 				{
-					state1 = true;
+					pickable = true;
 				}
-				if(Input.GetButtonDown("Interact") && thrown && state == 0 && state1 && !usedsyringe)
+				if(Input.GetButtonDown("Interact") && notthrown && state == 0 && pickable && !usedsyringe)
 				{
 					GameObject.Find("GetSound").GetComponent<AudioSource>().Play();
 					state = 1;
